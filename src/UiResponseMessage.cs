@@ -1,0 +1,27 @@
+using System;
+using System.Runtime.Serialization;
+
+namespace KernelInterfaces.Techno
+{
+    [Serializable]
+    public abstract class UiResponseMessage : UIMessage
+    {
+        public bool ResponseForMonoProcPanel { get; set; }
+
+
+        protected UiResponseMessage(string panelId, bool isRequestForMonoProcPanel) : base(panelId)
+        {
+            ResponseForMonoProcPanel = isRequestForMonoProcPanel;
+        }
+
+        /// <summary>
+        /// Leaves ResponseForMonoProcPanel false, its default; use the two-argument constructor to
+        /// mark a single-process panel response.
+        /// </summary>
+        protected UiResponseMessage(string panelId) : base(panelId)
+        { }
+
+        protected UiResponseMessage(SerializationInfo info, StreamingContext context) : base(info, context)
+        { }
+    }
+}
