@@ -26,6 +26,14 @@ namespace KernelInterfaces.Techno
 
         protected UiRequestMessage(SerializationInfo info, StreamingContext context)
             : base(info, context)
-        { }
+        {
+            RequestForMonoProcPanel = info.GetBoolean(nameof(RequestForMonoProcPanel));
+        }
+
+        public override void GetObjectData(SerializationInfo info, StreamingContext context)
+        {
+            base.GetObjectData(info, context);
+            info.AddValue(nameof(RequestForMonoProcPanel), RequestForMonoProcPanel);
+        }
     }
 }

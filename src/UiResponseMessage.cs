@@ -22,6 +22,14 @@ namespace KernelInterfaces.Techno
         { }
 
         protected UiResponseMessage(SerializationInfo info, StreamingContext context) : base(info, context)
-        { }
+        {
+            ResponseForMonoProcPanel = info.GetBoolean(nameof(ResponseForMonoProcPanel));
+        }
+
+        public override void GetObjectData(SerializationInfo info, StreamingContext context)
+        {
+            base.GetObjectData(info, context);
+            info.AddValue(nameof(ResponseForMonoProcPanel), ResponseForMonoProcPanel);
+        }
     }
 }

@@ -6,15 +6,23 @@ using Xunit;
 
 public class MessageTests
 {
+    [Serializable]
     class Request : UiRequestMessage
     {
-        public Request(string panelId, bool mono) : base(panelId, mono)
+        public Request(string panelId) : base(panelId, true)
+        { }
+
+        protected Request(SerializationInfo info, StreamingContext context) : base(info, context)
         { }
     }
 
+    [Serializable]
     class Response : UiResponseMessage
     {
-        public Response(string panelId, bool mono) : base(panelId, mono)
+        public Response(string panelId) : base(panelId, true)
+        { }
+
+        protected Response(SerializationInfo info, StreamingContext context) : base(info, context)
         { }
     }
 
@@ -28,29 +36,30 @@ public class MessageTests
         { }
     }
 
-    [Fact]
-    public void RequestCarriesPanelAndMonoProcFlag()
+    static T RoundTrip<T>(T message)
     {
-        var request = new Request("p1", true);
-        Assert.Equal("p1", request.PanelId);
-        Assert.True(request.RequestForMonoProcPanel);
+        var serializer = new DataContractSerializer(typeof(T));
+        var stream = new MemoryStream();
+        serializer.WriteObject(stream, message);
+        stream.Position = 0;
+        return (T)serializer.ReadObject(stream);
     }
 
     [Fact]
-    public void ResponseCarriesPanelAndMonoProcFlag()
+    public void RequestKeepsMonoProcFlagThroughSerialization()
     {
-        var response = new Response("p2", true);
-        Assert.Equal("p2", response.PanelId);
-        Assert.True(response.ResponseForMonoProcPanel);
+        Assert.True(RoundTrip(new Request("p1")).RequestForMonoProcPanel);
+    }
+
+    [Fact]
+    public void ResponseKeepsMonoProcFlagThroughSerialization()
+    {
+        Assert.True(RoundTrip(new Response("p2")).ResponseForMonoProcPanel);
     }
 
     [Fact]
     public void EventKeepsPanelIdThroughSerialization()
     {
-        var serializer = new DataContractSerializer(typeof(Event));
-        var stream = new MemoryStream();
-        serializer.WriteObject(stream, new Event("p3"));
-        stream.Position = 0;
-        Assert.Equal("p3", ((Event)serializer.ReadObject(stream)).PanelId);
+        Assert.Equal("p3", RoundTrip(new Event("p3")).PanelId);
     }
 }
