@@ -9,9 +9,9 @@ namespace KernelInterfaces.Techno
         public bool ResponseForMonoProcPanel { get; set; }
 
 
-        protected UiResponseMessage(string panelId, bool isRequestForMonoProcPanel) : base(panelId)
+        protected UiResponseMessage(string panelId, bool isResponseForMonoProcPanel) : base(panelId)
         {
-            ResponseForMonoProcPanel = isRequestForMonoProcPanel;
+            ResponseForMonoProcPanel = isResponseForMonoProcPanel;
         }
 
         /// <summary>
